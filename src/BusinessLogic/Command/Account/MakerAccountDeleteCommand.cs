@@ -21,7 +21,7 @@ namespace BusinessLogic.Command.Account
                 {
                     using (var _context = EntityContext)
                     {
-                        Result = EntityContext.MakerAccount_Delete(_model.MMD_ID).ToString();
+                        Result = EntityContext.MakerAccount_Delete(_model.MAA_ID).ToString();
                         _context.SaveChanges();
                     }
                     ts.Complete();

@@ -23,7 +23,7 @@ namespace BusinessLogic.Command
         }
 
 
-        protected override void CrateActivityLog()
+        protected override void CreateActivityLog()
         {
             if (IsLogEnabled())
             {

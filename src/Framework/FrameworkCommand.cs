@@ -10,13 +10,13 @@ namespace Framework
         public TResult Execute()
         {
             ExecuteCommand();
-            CrateActivityLog();
+            CreateActivityLog();
             return Result;
         }
 
         protected abstract void ExecuteCommand();
 
-        protected virtual void CrateActivityLog()
+        protected virtual void CreateActivityLog()
         {
         }
 

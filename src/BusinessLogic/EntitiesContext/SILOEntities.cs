@@ -43,7 +43,7 @@ namespace BusinessLogic.EntitiesContext
             return Database.ExecuteSqlInterpolated($"UPDATE Acc_tbCustomerMasterDetails SET CMD_Name = {name}, CMD_SubName = {subName}, CMD_Address1 = {address1}, CMD_Address2 = {address2}, CMD_Tel1 = {tel1}, CMD_Ext1 = {ext1}, CMD_Tel2 = {tel2}, CMD_Ext2 = {ext2}, CMD_Email = {email}, CMD_LastApp = {lastApp}, CMD_LastUser = {lastUser} WHERE CMD_ID = {id}");
         }
 
-        public int CustomerAccountMasterDetails_delete(int id)
+        public int CustomerAccountMasterDetails_Delete(int id)
         {
             return Database.ExecuteSqlInterpolated($"DELETE FROM Acc_tbCustomerMasterDetails WHERE CMD_ID = {id}");
         }
@@ -98,7 +98,7 @@ namespace BusinessLogic.EntitiesContext
             return Database.ExecuteSqlInterpolated($"DELETE FROM Bom_tbModelMasterDetails WHERE MDD_ID = {id}");
         }
 
-        public int PartMaterDetails_Insert(string name, string code, string category, Nullable<int> qty, Nullable<int> mddId, string lastApp, string lastUser, Nullable<int> mmdId)
+        public int PartMasterDetails_Insert(string name, string code, string category, Nullable<int> qty, Nullable<int> mddId, string lastApp, string lastUser, Nullable<int> mmdId)
         {
             return Database.ExecuteSqlInterpolated($"INSERT INTO Bom_tbPartMasterDetails (PRMD_Name, PRMD_Code, PRMD_Category, PRMD_QTY, MDD_ID, PRMD_LastApp, PRMD_LastUser, MMD_ID) VALUES ({name}, {code}, {category}, {qty}, {mddId}, {lastApp}, {lastUser}, {mmdId})");
         }

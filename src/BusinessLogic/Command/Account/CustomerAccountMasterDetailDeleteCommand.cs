@@ -22,7 +22,7 @@ namespace BusinessLogic.Command.Account
                     using (var _context = EntityContext)
                     {
                         
-                        Result = EntityContext.CustomerAccountMasterDetails_delete(_model.CMD_ID).ToString();
+                        Result = EntityContext.CustomerAccountMasterDetails_Delete(_model.CMD_ID).ToString();
                         _context.SaveChanges();
                     }
                     ts.Complete();

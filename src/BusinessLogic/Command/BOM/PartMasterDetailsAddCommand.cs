@@ -21,7 +21,7 @@ namespace BusinessLogic.Command.BOM
                 {
                     using (var _context = EntityContext)
                     {
-                        Result = _context.PartMaterDetails_Insert(_model.PRMD_Name, _model.PRMD_Code, _model.PRMD_Category, _model.PRMD_QTY, _model.MDD_ID, _model.PRMD_LastApp, _model.PRMD_LastUser,_model.MMD_ID).ToString();
+                        Result = _context.PartMasterDetails_Insert(_model.PRMD_Name, _model.PRMD_Code, _model.PRMD_Category, _model.PRMD_QTY, _model.MDD_ID, _model.PRMD_LastApp, _model.PRMD_LastUser,_model.MMD_ID).ToString();
                         _context.SaveChanges();
                     }
                     ts.Complete();
